@@ -93,6 +93,6 @@ public class AppodealComponent : MonoBehaviour, AppodealAds.Unity.Common.IInters
 	}
 
 	public void ShowRewardedVideo () {
-		Appodeal.show (Appodeal.NON_SKIPPABLE_VIDEO);
+		Appodeal.show (Appodeal.REWARDED_VIDEO);
 	}
 }

@@ -90,6 +90,7 @@ public class FacebookAudience : MonoBehaviour {
 
     public void HideBanner()
     {
+        adView.Dispose();
     }
 
     public void RequestInterstitial()
