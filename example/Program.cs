@@ -1,4 +1,4 @@
-// Plays Unity's part for the components; the README tells its arguments.
+// Plays Unity's part; the README tells its arguments.
 using System;
 using System.Linq;
 using UnityEngine;

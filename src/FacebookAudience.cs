@@ -11,9 +11,11 @@ public class FacebookAudience : MonoBehaviour {
 
     private InterstitialAd interstitialAd;
     private bool isInsterstitialLoaded = false;
+    private bool isInterstitialRequested = false;
 
     private AdView adView;
     private bool isAdViewLoaded = false;
+    private bool isAdViewRequested = false;
 
     // Use this for initialization
     void Start () {
@@ -27,6 +29,7 @@ public class FacebookAudience : MonoBehaviour {
 
         interstitialAd.InterstitialAdDidFailWithError = (error) => {
             Debug.Log("Interstitial ad failed to load with error: " + error);
+            isInterstitialRequested = false;
         };
 
         interstitialAd.InterstitialAdWillLogImpression = () => {
@@ -48,6 +51,7 @@ public class FacebookAudience : MonoBehaviour {
 
         adView.AdViewDidFailWithError = (error) => {
             Debug.Log("Ad view failed to load with error: " + error);
+            isAdViewRequested = false;
         };
 
         adView.AdViewWillLogImpression = () => {
@@ -59,6 +63,11 @@ public class FacebookAudience : MonoBehaviour {
         };
     }
 
+    void OnDestroy () {
+        interstitialAd?.Dispose();
+        adView?.Dispose();
+    }
+
     #region ADMOB compatibility
 
     public void RequestBanner(GoogleMobileAds.Api.AdPosition adPosition)
@@ -66,6 +75,7 @@ public class FacebookAudience : MonoBehaviour {
         // Clearing the flag before reloading makes ShowBanner wait for this load instead of
         // reusing an earlier one.
         isAdViewLoaded = false;
+        isAdViewRequested = true;
         adView.LoadAd();
     }
 
@@ -80,6 +90,7 @@ public class FacebookAudience : MonoBehaviour {
         while (!isAdViewLoaded)
         {
             // Realtime waits keep polling even while Time.timeScale is zero.
+            if (!isAdViewRequested) yield break;
             yield return new WaitForSecondsRealtime(0.5f);
         }
         var height = AdUtility.convert(Screen.height);
@@ -97,6 +108,7 @@ public class FacebookAudience : MonoBehaviour {
     {
         // Cleared so ShowInterstitial waits for this load.
         isInsterstitialLoaded = false;
+        isInterstitialRequested = true;
         interstitialAd.LoadAd();
     }
 
@@ -111,6 +123,7 @@ public class FacebookAudience : MonoBehaviour {
         if (interstitialAd == null) yield break;
         while(!isInsterstitialLoaded)
         {
+            if (!isInterstitialRequested) yield break;
             yield return new WaitForSecondsRealtime(.5f);
         }
         interstitialAd.Show();

@@ -1,15 +1,11 @@
-// Stand-in for the Appodeal ad service: it keeps the asked ad types and prints what it shows.
+// Stand-in for Appodeal: it keeps the asked ad types and prints what it shows.
 using System;
 using System.Linq;
 using AppodealAds.Unity.Common;
 
 namespace AppodealAds.Unity.Common {
 	public interface IInterstitialAdListener {
-		void onInterstitialLoaded ();
-		void onInterstitialFailedToLoad ();
 		void onInterstitialShown ();
-		void onInterstitialClosed ();
-		void onInterstitialClicked ();
 	}
 }
 

@@ -35,6 +35,8 @@ namespace AudienceNetwork {
 			Console.WriteLine ("Interstitial " + placementId + " shown");
 			InterstitialAdWillLogImpression?.Invoke ();
 		}
+
+		public void Dispose () { }
 	}
 
 	public class AdView : Ad {
@@ -60,7 +62,7 @@ namespace AudienceNetwork {
 
 namespace AudienceNetwork.Utility {
 	public static class AdUtility {
-		// The stand-in screen has a density of 1, so a pixel is a point.
+		// A density of 1: a pixel is a point.
 		public static double convert (double pixels) => pixels;
 	}
 }

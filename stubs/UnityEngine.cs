@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only what the components, the example and the tests call.
+// Stand-in for the Unity engine: only what the components and the example call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -22,7 +22,6 @@ namespace UnityEngine {
 	}
 
 	public class GameObject {
-		const BindingFlags AnyInstance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 		readonly List<MonoBehaviour> components = new ();
 
 		public T AddComponent<T> () where T : MonoBehaviour, new () {
@@ -39,7 +38,7 @@ namespace UnityEngine {
 		}
 
 		static void Call (MonoBehaviour component, string methodName) {
-			component.GetType ().GetMethod (methodName, AnyInstance)?.Invoke (component, null);
+			component.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke (component, null);
 		}
 	}
 
@@ -54,7 +53,7 @@ namespace UnityEngine {
 			}
 		}
 
-		// Stands for the engine's next frame: resumes each kept routine once, dropping those that end.
+		// The engine's next frame: resumes each kept routine once.
 		public static void Step () {
 			routines.RemoveAll (routine => !routine.MoveNext ());
 		}

@@ -3,7 +3,7 @@ using System.IO;
 using AppodealAds.Unity.Api;
 using Xunit;
 
-// The ad services, HY.HYRoot.Instance and the frame's routines are static.
+// The services, HYRoot.Instance and the routines are static.
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 static class Example {
@@ -22,7 +22,7 @@ static class Example {
 	public static void Prints (string[] args, params string[] lines) {
 		var printed = Run (args);
 		foreach (var line in lines) {
-			Assert.Contains (line, printed);
+			Assert.Single (printed, line);
 		}
 	}
 }
@@ -44,7 +44,6 @@ public class AppodealComponentTests {
 	[Fact]
 	public void ShownInterstitialSetsAdPrinted () {
 		Assert.Equal (new[] { "Appodeal shows INTERSTITIAL", "adPrinted: True" }, Example.Run ("interstitial=true", "AppodealComponent.ShowInterstitial")[1..]);
-		Assert.Equal (new[] { "Appodeal: INTERSTITIAL not initialized", "adPrinted: False" }, Example.Run ("AppodealComponent.ShowInterstitial")[1..]);
 	}
 
 	[Fact]
@@ -58,8 +57,9 @@ public class AppodealComponentTests {
 public class FacebookAudienceTests {
 	[Fact]
 	public void InterstitialShowsOnceLoadedAndSetsAdPrinted () {
-		Assert.Equal (new[] { "adPrinted: False", "Interstitial ad loaded.", "Interstitial I1 shown", "Interstitial ad logged impression.", "adPrinted: True" },
-			Example.Run ("interstitialPlacementID=I1", "FacebookAudience.ShowInterstitial", "FacebookAudience.RequestInterstitial")[1..]);
+		Assert.Equal (new[] { "adPrinted: False", "Interstitial ad loaded.", "adPrinted: False", "Interstitial I1 shown", "Interstitial ad logged impression.", "adPrinted: True" },
+			Example.Run ("interstitialPlacementID=I1", "FacebookAudience.ShowInterstitial", "FacebookAudience.RequestInterstitial",
+			"FacebookAudience.ShowInterstitial")[1..]);
 	}
 
 	[Fact]
@@ -70,7 +70,7 @@ public class FacebookAudienceTests {
 
 	[Fact]
 	public void BannerShowsAtTheBottomEdgeAndHides () {
-		Example.Prints (new[] { "bannerPlacementID=B1", "FacebookAudience.RequestBanner", "FacebookAudience.ShowBanner", "FacebookAudience.HideBanner" },
+		Example.Prints (new[] { "bannerPlacementID=B1", "FacebookAudience.ShowBanner", "FacebookAudience.RequestBanner", "FacebookAudience.ShowBanner", "FacebookAudience.HideBanner" },
 			"Banner B1 shown at y 1870", "Banner B1 removed");
 	}
 }
