@@ -89,8 +89,8 @@ public class FacebookAudience : MonoBehaviour {
         if (adView == null) yield break;
         while (!isAdViewLoaded)
         {
-            // Realtime waits keep polling even while Time.timeScale is zero.
             if (!isAdViewRequested) yield break;
+            // Realtime waits keep polling even while Time.timeScale is zero.
             yield return new WaitForSecondsRealtime(0.5f);
         }
         var height = AdUtility.convert(Screen.height);
