@@ -10,7 +10,7 @@ public class FacebookAudience : MonoBehaviour {
     public string bannerPlacementID;
 
     private InterstitialAd interstitialAd;
-    private bool isInsterstitialLoaded = false;
+    private bool isInterstitialLoaded = false;
     private bool isInterstitialRequested = false;
 
     private AdView adView;
@@ -24,7 +24,7 @@ public class FacebookAudience : MonoBehaviour {
         interstitialAd.Register(gameObject);
         interstitialAd.InterstitialAdDidLoad = () => {
             Debug.Log("Interstitial ad loaded.");
-            isInsterstitialLoaded = true;
+            isInterstitialLoaded = true;
         };
 
         interstitialAd.InterstitialAdDidFailWithError = (error) => {
@@ -107,7 +107,7 @@ public class FacebookAudience : MonoBehaviour {
     public void RequestInterstitial()
     {
         // Cleared so ShowInterstitial waits for this load.
-        isInsterstitialLoaded = false;
+        isInterstitialLoaded = false;
         isInterstitialRequested = true;
         interstitialAd.LoadAd();
     }
@@ -121,7 +121,7 @@ public class FacebookAudience : MonoBehaviour {
     {
         // The ad is null until Start has run.
         if (interstitialAd == null) yield break;
-        while(!isInsterstitialLoaded)
+        while(!isInterstitialLoaded)
         {
             if (!isInterstitialRequested) yield break;
             yield return new WaitForSecondsRealtime(.5f);
